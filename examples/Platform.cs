@@ -1,0 +1,2 @@
+#:project ../src/com.caldetec.sellerix/Runtime
+System.Console.WriteLine(Sellerix.Runtime.RuntimeHelpers.Platform);
